@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class GameOverScript : MonoBehaviour {
+
+	public GUITexture gotolevels;
+	public GUITexture playAgain;
+
+	void Awake () {
+		// Overrides inspector values. Both named objects must exist in the scene.
+		gotolevels = GameObject.Find ("GotoLevels").guiTexture;
+		playAgain = GameObject.Find ("PlayAgain").guiTexture;
+	}
+	
+	void Update () {
+		if (Input.touches.Length <= 0) {
+			//No Input.
+		} else 
+		{
+			for (var i=0; i < Input.touchCount; ++i)
+			{
+				if (gotolevels.HitTest (Input.GetTouch (i).position)) 
+				{
+					if (Input.GetTouch (i).phase == TouchPhase.Began) 
+					{
+						// Scenes at build index 28 or above return to LevelMenu2, earlier ones to
+						// LevelMenu.
+						if(Application.loadedLevel >= 28){
+							Application.LoadLevel ("LevelMenu2");
+						}
+						else{
+							Application.LoadLevel ("LevelMenu");
+						}
+					}
+				}
+				if (playAgain.HitTest (Input.GetTouch (i).position)) 
+				{
+					if (Input.GetTouch (i).phase == TouchPhase.Began) 
+					{
+						// Reloads the current scene by build index to restart it.
+						Application.LoadLevel(Application.loadedLevel);				
+					}
+				}
+			}	
+		}
+	}
+}

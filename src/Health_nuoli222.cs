@@ -1,0 +1,49 @@
+using UnityEngine;
+
+public class Health_nuoli222 : MonoBehaviour 
+{
+	public int hp = 1;
+	public bool isEnemy = true;
+	public int scoreValue;
+	private gameGUI gamegui;
+	
+	void Start() 
+	{
+		GameObject gameGUIObject = GameObject.FindWithTag ("GUI");
+		if (gameGUIObject != null) 
+		{
+			gamegui = gameGUIObject.GetComponent<gameGUI>();		
+		}
+	}
+	
+	public void Damage(int damageCount) {
+		hp -= damageCount;
+		if (hp <= 0) {
+			
+			
+			Destroy (gameObject);
+		}
+	}
+	
+	void OnTriggerEnter2D(Collider2D otherCollider) {
+		ShotSniffer shot = otherCollider.gameObject.GetComponent<ShotSniffer>();
+		if (shot != null) {
+			// Only shots from the other side cause damage.
+			if(shot.isEnemyShot != isEnemy) {
+				Damage (shot.damage);
+				
+				Destroy(shot.gameObject);
+				
+				// Score is still added on the killing hit, since Destroy is deferred to the end of
+				// the frame.
+				gamegui.AddScore(scoreValue);
+			}
+		}
+		suoja suoja = otherCollider.gameObject.GetComponent<suoja>();
+		if (suoja != null) {
+			if(suoja.isEnemyShot != isEnemy) {
+				Damage (suoja.damage);
+			}
+		}
+	}
+}
