@@ -1,6 +1,7 @@
 // Builds scenes in code and plays frames through the engine's stand-in, as the engine would.
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -22,6 +23,28 @@ static class Scene {
 
 	public static T Add<T> (string name) where T : Component, new() {
 		return new GameObject(name).AddComponent<T>();
+	}
+
+	/// <summary>
+	/// Makes the buttons that the script looks up by name, then the script, then a text or button
+	/// for each of its public ones still unset, named after the field.
+	/// </summary>
+	public static T Build<T> (params string[] named) where T : MonoBehaviour, new() {
+		foreach (string name in named) Button(name);
+		T script = Add<T>(typeof(T).Name);
+		foreach (FieldInfo f in typeof(T).GetFields()) {
+			if (f.GetValue(script) != null) continue;
+			if (f.FieldType == typeof(GUITexture)) f.SetValue(script, Button(f.Name));
+			if (f.FieldType == typeof(GUIText)) f.SetValue(script, Add<GUIText>(f.Name));
+		}
+		return script;
+	}
+
+	/// <summary>
+	/// Sends the trigger's entry as the physics engine does.
+	/// </summary>
+	public static void Enter (Component trigger, Component other) {
+		trigger.gameObject.SendMessage("OnTriggerEnter2D", other.GetComponent<Collider2D>());
 	}
 
 	static int buttons;
