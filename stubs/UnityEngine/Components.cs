@@ -3,14 +3,11 @@
 
 namespace UnityEngine {
 
-	public class GUIElement : Behaviour {
-	}
-
-	public class GUIText : GUIElement {
+	public class GUIText : Behaviour {
 		public string text = "";
 	}
 
-	public class GUITexture : GUIElement {
+	public class GUITexture : Behaviour {
 		public Rect pixelInset;
 
 		/// <summary>
@@ -30,11 +27,8 @@ namespace UnityEngine {
 	public class BoxCollider2D : Collider2D {
 	}
 
-	public class Renderer : Component {
+	public class SpriteRenderer : Component {
 		public bool enabled = true;
-	}
-
-	public class SpriteRenderer : Renderer {
 	}
 
 	public class Rigidbody2D : Component {

@@ -67,10 +67,7 @@ namespace UnityEngine {
 		public static float timeSinceLevelLoad { get { return (float)(PlayerLoop.time - PlayerLoop.levelStart); } }
 	}
 
-	public class YieldInstruction {
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction {
+	public sealed class WaitForSeconds {
 		internal readonly float seconds;
 
 		public WaitForSeconds (float seconds) {
@@ -81,7 +78,7 @@ namespace UnityEngine {
 	/// <summary>
 	/// A running coroutine: it waits out each WaitForSeconds on the frame clock.
 	/// </summary>
-	public sealed class Coroutine : YieldInstruction {
+	public sealed class Coroutine {
 		internal readonly MonoBehaviour owner;
 		readonly IEnumerator routine;
 		double resumeAt;

@@ -6,7 +6,7 @@ using System.Text.RegularExpressions;
 namespace UnityEngine {
 
 	public class Material : Object {
-		public readonly string shader;
+		readonly string shader;
 
 		public Material (string contents) {
 			shader = contents;
