@@ -20,13 +20,13 @@ public class CaptureNormals : MonoBehaviour
     {
         if (!mat)
         {
-            // Inline shader that copies the camera normals texture. Depth test, culling and depth
-            // writes are off, so the quad always covers the whole view.
+            // Inline shader that writes only alpha, set to 1. Depth test, culling and depth writes
+            // are off, so the quad covers the whole view and leaves the normals as they are.
             mat = new Material("Shader \"Hidden/SetAlpha\" {" +
                                 "SubShader {" +
                                 "    Pass {" +
-                                "        ZTest Always Cull Off ZWrite Off" +
-                                "        SetTexture [_CameraNormalsTexture] { combine texture }" +
+                                "        ZTest Always Cull Off ZWrite Off ColorMask A" +
+                                "        Color (1,1,1,1)" +
                                 "    }" +
                                 "    }}");
         }
@@ -42,8 +42,8 @@ public class CaptureNormals : MonoBehaviour
             mat.SetPass(i);
 
             GL.Begin(GL.QUADS);
-            // z of 0.1 keeps the quad just in front of the camera. Texture coordinates 0..1 map
-            // the normals texture one-to-one onto the screen.
+            // z of 0.1 keeps the quad just in front of the camera. The shader samples no texture, so
+            // the texture coordinates are not read.
             GL.TexCoord(new Vector3(0, 0, 0)); GL.Vertex3(0, 0, 0.1f);
             GL.TexCoord(new Vector3(1, 0, 0)); GL.Vertex3(1, 0, 0.1f);
             GL.TexCoord(new Vector3(1, 1, 0)); GL.Vertex3(1, 1, 0.1f);

@@ -449,7 +449,7 @@ public void openBack() {
 
 	public void openScoresScene () {
 	for(int c=0; c<Input.touchCount; c++) { 
-			if (gotoScores.HitTest( Input.GetTouch(c).position ) )
+			if (gotoScores.enabled && gotoScores.HitTest( Input.GetTouch(c).position ) )
 			{
 				if (Input.GetTouch(c).phase == TouchPhase.Began)
 				{
